@@ -10,7 +10,6 @@ using Caltavan.SCGDE.BE;
 using Caltavan.SCGDE.BL;
 using Caltavan.Comun.BE;
 using Caltavan.Comun.BL;
-using Caltavan.SGCPD.BE;
 using Caltavan.SGCPD.BL;
 
 public partial class Reportes_Busqueda_Form : System.Web.UI.Page
