@@ -1,9 +1,7 @@
 #!/bin/bash
-# Starts the site (or the site folder given) with fastcgi-mono-server4 behind nginx on 127.0.0.1:$PORT.
-# Creates App_Data/scgde.db from App_Data/scgde.sql when it is missing.
+# Starts the site (or the folder given) on 127.0.0.1:$PORT, creating its database when missing.
 SITE=$(realpath "${1:-$(dirname "$0")/src/comun/BusquedaDinamica}")
 PORT=${PORT:-8080}
-FCGI_PORT=${FCGI_PORT:-$((PORT + 1))}
 [ -f "$SITE/App_Data/scgde.db" ] || sqlite3 "$SITE/App_Data/scgde.db" < "$SITE/App_Data/scgde.sql" || exit 1
 T=$(mktemp -d)
 cat > "$T/nginx.conf" <<CONF
@@ -22,18 +20,14 @@ http {
     listen 127.0.0.1:$PORT;
     root $SITE;
     location / {
-      include /etc/nginx/fastcgi_params;
-      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
-      fastcgi_param PATH_INFO "";
-      fastcgi_pass 127.0.0.1:$FCGI_PORT;
+      include /etc/nginx/fastcgi.conf;
+      fastcgi_pass 127.0.0.1:$((PORT + 1));
     }
   }
 }
 CONF
-fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT &
-FCGI=$!
+fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$((PORT + 1)) &
 nginx -c "$T/nginx.conf" &
-NGINX=$!
-trap 'kill $FCGI $NGINX 2>/dev/null' EXIT
+trap 'kill $(jobs -p)' EXIT
 trap exit TERM INT
 wait

@@ -1,5 +1,4 @@
-// Stand-in for Anthem.NET, which no registry serves: only the members this site calls.
-// Full postbacks stand in for Anthem's callbacks.
+// Stand-in for Anthem.NET (no registry serves it): the members this site calls; full postbacks replace callbacks.
 using System;
 using System.Web;
 using System.Web.UI;

@@ -1,6 +1,5 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Login.aspx.cs" Inherits="Login" %>
+<%@ Page Language="C#" CodeFile="Login.aspx.cs" Inherits="Login" %>
 <html>
-<head runat="server"><title>SCGDE</title></head>
 <body>
     <form id="form1" runat="server">
         Usuario <asp:TextBox ID="txt_Usuario" runat="server" />

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Caltavan.Comun.BE;
 
@@ -16,18 +15,12 @@ namespace Caltavan.Comun.BL
     {
         public Usuarios ValidarUsuario(string login, string clave)
         {
-            DataTable dt = Datos.Listar("SELECT IdUsuario FROM Usuarios WHERE Login = @p0 AND Clave = @p1", login, clave);
-            if (dt.Rows.Count == 0)
-                return null;
-
-            Usuarios usuario = new Usuarios();
-            usuario.IdUsuario = Convert.ToInt32(dt.Rows[0]["IdUsuario"]);
-            return usuario;
+            return Datos.Traer<Usuarios>("SELECT IdUsuario FROM Usuarios WHERE Login = @p0 AND Clave = @p1", login, clave);
         }
 
         public bool TieneAcceso(int idUsuario, string pagina)
         {
-            return Datos.Listar("SELECT 1 FROM Accesos WHERE IdUsuario = @p0 AND Pagina = @p1", idUsuario, pagina).Rows.Count > 0;
+            return Datos.Ejecutar("SELECT 1 FROM Accesos WHERE IdUsuario = @p0 AND Pagina = @p1", idUsuario, pagina).Rows.Count > 0;
         }
     }
 
@@ -35,7 +28,7 @@ namespace Caltavan.Comun.BL
     {
         public DataTable ListarAreas()
         {
-            return Datos.Listar("SELECT IdArea, Descripcion FROM Areas ORDER BY Descripcion");
+            return Datos.Ejecutar("SELECT * FROM Areas");
         }
     }
 
@@ -43,7 +36,7 @@ namespace Caltavan.Comun.BL
     {
         public DataTable ListarTipoDocumento2()
         {
-            return Datos.Listar("SELECT IdTipo, Descripcion FROM TipoDocumento ORDER BY Descripcion");
+            return Datos.Ejecutar("SELECT * FROM TipoDocumento");
         }
     }
 
@@ -51,7 +44,7 @@ namespace Caltavan.Comun.BL
     {
         public DataTable ListarGerencia()
         {
-            return Datos.Listar("SELECT IdGerencia, Descripcion FROM Gerencia ORDER BY Descripcion");
+            return Datos.Ejecutar("SELECT * FROM Gerencia");
         }
     }
 }

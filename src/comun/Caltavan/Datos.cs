@@ -1,52 +1,47 @@
+using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
 
 namespace Caltavan.Comun
 {
-    // Acceso a la base de datos de la cadena de conexion "scgde" de web.config; parametros @p0, @p1...
+    // Consultas a la base "scgde" de web.config, con parametros @p0, @p1...
     public static class Datos
     {
         static ConnectionStringSettings cadena = ConfigurationManager.ConnectionStrings["scgde"];
         static DbProviderFactory proveedor = DbProviderFactories.GetFactory(cadena.ProviderName);
 
-        static DbCommand Comando(string sql, object[] parametros)
-        {
-            DbConnection cn = proveedor.CreateConnection();
-            cn.ConnectionString = cadena.ConnectionString;
-            DbCommand cmd = cn.CreateCommand();
-            cmd.CommandText = sql;
-            for (int i = 0; i < parametros.Length; i++)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = "@p" + i;
-                p.Value = parametros[i];
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
-        }
-
-        public static DataTable Listar(string sql, params object[] parametros)
+        public static DataTable Ejecutar(string sql, params object[] parametros)
         {
             DataTable dt = new DataTable();
-            using (DbCommand cmd = Comando(sql, parametros))
-            using (cmd.Connection)
-            using (DbDataAdapter da = proveedor.CreateDataAdapter())
+            using (DbConnection cn = proveedor.CreateConnection())
             {
-                da.SelectCommand = cmd;
+                cn.ConnectionString = cadena.ConnectionString;
+                DbDataAdapter da = proveedor.CreateDataAdapter();
+                da.SelectCommand = cn.CreateCommand();
+                da.SelectCommand.CommandText = sql;
+                for (int i = 0; i < parametros.Length; i++)
+                {
+                    DbParameter p = da.SelectCommand.CreateParameter();
+                    p.ParameterName = "@p" + i;
+                    p.Value = parametros[i];
+                    da.SelectCommand.Parameters.Add(p);
+                }
                 da.Fill(dt);
             }
             return dt;
         }
 
-        public static void Ejecutar(string sql, params object[] parametros)
+        public static T Traer<T>(string sql, params object[] parametros) where T : class, new()
         {
-            using (DbCommand cmd = Comando(sql, parametros))
-            using (cmd.Connection)
-            {
-                cmd.Connection.Open();
-                cmd.ExecuteNonQuery();
-            }
+            DataTable dt = Ejecutar(sql, parametros);
+            if (dt.Rows.Count == 0)
+                return null;
+
+            T entidad = new T();
+            foreach (var pi in typeof(T).GetProperties())
+                pi.SetValue(entidad, Convert.ChangeType(dt.Rows[0][pi.Name], pi.PropertyType), null);
+            return entidad;
         }
     }
 }

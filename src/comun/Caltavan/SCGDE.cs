@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using Caltavan.Comun;
 using Caltavan.SCGDE.BE;
 
@@ -32,36 +31,21 @@ namespace Caltavan.SCGDE.BL
 {
     public class IndicesBL
     {
-        // Las fechas se guardan como texto yyyy-MM-dd
-        const string FormatoFecha = "yyyy-MM-dd";
-
         public DataTable Listar(string fecIni, string fecFin, Indices indice, int tema, int gerencia)
         {
-            return Datos.Listar(
-                "SELECT i.IdDocumento, t.Descripcion AS Tipo, a.Descripcion AS Area, i.Numero, i.Titulo, i.Emisor, i.Destinatario, i.Fecha " +
-                "FROM Indices i JOIN TipoDocumento t ON t.IdTipo = i.IdTipo JOIN Areas a ON a.IdArea = i.IdArea " +
+            return Datos.Ejecutar(
+                "SELECT i.IdDocumento, i.Numero, i.Titulo, i.Fecha FROM Indices i JOIN Areas a ON a.IdArea = i.IdArea " +
                 "WHERE i.Fecha BETWEEN @p0 AND @p1 AND @p2 IN (0, i.IdTipo) AND @p3 IN (0, i.IdArea) AND @p4 IN (0, a.IdGerencia) AND @p5 IN (0, i.IdTema) " +
                 "AND i.Numero LIKE @p6 AND i.Emisor LIKE @p7 AND i.Destinatario LIKE @p8 AND i.PalabrasClave LIKE @p9 AND i.Titulo LIKE @p10 " +
                 "ORDER BY i.Fecha, i.IdDocumento",
-                Convert.ToDateTime(fecIni).ToString(FormatoFecha), Convert.ToDateTime(fecFin).ToString(FormatoFecha),
+                Convert.ToDateTime(fecIni).ToString("yyyy-MM-dd"), Convert.ToDateTime(fecFin).ToString("yyyy-MM-dd"),
                 indice.IdTipo, indice.IdArea, gerencia, tema, "%" + indice.Numero + "%", "%" + indice.Emisor + "%",
                 "%" + indice.Destinatario + "%", "%" + indice.PalabrasClave + "%", "%" + indice.Titulo + "%");
         }
 
         public Indices TraerIndices(int idDocumento)
         {
-            DataRow dr = Datos.Listar("SELECT * FROM Indices WHERE IdDocumento = @p0", idDocumento).Rows[0];
-            Indices indice = new Indices();
-            indice.IdDocumento = Convert.ToInt32(dr["IdDocumento"]);
-            indice.IdTipo = Convert.ToInt32(dr["IdTipo"]);
-            indice.IdArea = Convert.ToInt32(dr["IdArea"]);
-            indice.Numero = dr["Numero"].ToString();
-            indice.Emisor = dr["Emisor"].ToString();
-            indice.Destinatario = dr["Destinatario"].ToString();
-            indice.PalabrasClave = dr["PalabrasClave"].ToString();
-            indice.Titulo = dr["Titulo"].ToString();
-            indice.Fecha = DateTime.ParseExact(dr["Fecha"].ToString(), FormatoFecha, CultureInfo.InvariantCulture);
-            return indice;
+            return Datos.Traer<Indices>("SELECT * FROM Indices WHERE IdDocumento = @p0", idDocumento);
         }
     }
 
@@ -69,14 +53,14 @@ namespace Caltavan.SCGDE.BL
     {
         public void InsertarFavoritos(Favoritos favorito)
         {
-            Datos.Ejecutar("INSERT INTO Favoritos (IdDocumento, IdUsuario, Fecha, Estado) VALUES (@p0, @p1, @p2, @p3)",
+            Datos.Ejecutar("INSERT INTO Favoritos VALUES (NULL, @p0, @p1, @p2, @p3)",
                 favorito.IdDocumento, favorito.IdUsuario, favorito.Fecha.ToString("yyyy-MM-dd HH:mm:ss"), favorito.Estado);
         }
 
         public DataTable ListarFavoritos(int idUsuario)
         {
-            return Datos.Listar(
-                "SELECT f.IdFavorito, f.IdDocumento, i.Numero, i.Titulo, f.Fecha FROM Favoritos f " +
+            return Datos.Ejecutar(
+                "SELECT f.IdFavorito, f.IdDocumento, i.Titulo FROM Favoritos f " +
                 "JOIN Indices i ON i.IdDocumento = f.IdDocumento WHERE f.IdUsuario = @p0 AND f.Estado = 1 ORDER BY f.IdFavorito", idUsuario);
         }
 
@@ -90,12 +74,12 @@ namespace Caltavan.SCGDE.BL
     {
         public DataTable ListarArchivos(int idDocumento)
         {
-            return Datos.Listar("SELECT Id, NombreArchivo FROM Archivos WHERE IdDocumento = @p0 ORDER BY Id", idDocumento);
+            return Datos.Ejecutar("SELECT Id, NombreArchivo FROM Archivos WHERE IdDocumento = @p0 ORDER BY Id", idDocumento);
         }
 
         public DataTable TraerArchivo(int id)
         {
-            return Datos.Listar("SELECT NombreArchivo, Contenido FROM Archivos WHERE Id = @p0", id);
+            return Datos.Ejecutar("SELECT NombreArchivo, Contenido FROM Archivos WHERE Id = @p0", id);
         }
     }
 }

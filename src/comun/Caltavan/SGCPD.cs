@@ -7,7 +7,7 @@ namespace Caltavan.SGCPD.BL
     {
         public DataTable ListarTemas()
         {
-            return Datos.Listar("SELECT IdTema, Descripcion FROM Temas ORDER BY Descripcion");
+            return Datos.Ejecutar("SELECT * FROM Temas");
         }
     }
 }

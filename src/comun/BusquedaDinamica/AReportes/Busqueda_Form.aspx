@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" AutoEventWireup="true" CodeFile="Busqueda_Form.aspx.cs" Inherits="Reportes_Busqueda_Form" %>
+<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" CodeFile="Busqueda_Form.aspx.cs" Inherits="Reportes_Busqueda_Form" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     Desde <anthem:TextBox ID="txt_FecIni" runat="server" />
     <asp:ImageButton ID="ImageButton2" runat="server" AlternateText="Calendario" OnClick="ImageButton2_Click" />
@@ -17,18 +17,14 @@
     Título <asp:TextBox ID="txt_titulo" runat="server" /><br />
     <asp:Button ID="btn_Buscar" runat="server" Text="Buscar" OnClick="btn_Buscar_Click" />
     <asp:Button ID="btn_Descargar" runat="server" Text="Exportar" OnClick="btn_Descargar_Click" />
-    <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10"
+    <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" AllowPaging="true"
         OnRowCommand="GridView1_RowCommand" OnRowDeleting="GridView1_RowDeleting" OnRowEditing="GridView1_RowEditing"
         OnSelectedIndexChanged="GridView1_SelectedIndexChanged" OnPageIndexChanging="GridView1_PageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="IdDocumento" HeaderText="Código" />
-            <asp:BoundField DataField="Tipo" HeaderText="Tipo" />
-            <asp:BoundField DataField="Area" HeaderText="Área" />
-            <asp:BoundField DataField="Numero" HeaderText="Número" />
-            <asp:BoundField DataField="Titulo" HeaderText="Título" />
-            <asp:BoundField DataField="Emisor" HeaderText="Emisor" />
-            <asp:BoundField DataField="Destinatario" HeaderText="Destinatario" />
-            <asp:BoundField DataField="Fecha" HeaderText="Fecha" />
+            <asp:BoundField DataField="IdDocumento" />
+            <asp:BoundField DataField="Numero" />
+            <asp:BoundField DataField="Titulo" />
+            <asp:BoundField DataField="Fecha" />
             <asp:ButtonField CommandName="Select" Text="Favorito" />
             <asp:ButtonField CommandName="Delete" Text="Ver" />
             <asp:ButtonField CommandName="Edit" Text="Archivo" />

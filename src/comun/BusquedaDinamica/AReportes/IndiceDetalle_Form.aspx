@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" AutoEventWireup="true" CodeFile="IndiceDetalle_Form.aspx.cs" Inherits="Reportes_IndiceDetalle_Form" %>
+<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" CodeFile="IndiceDetalle_Form.aspx.cs" Inherits="Reportes_IndiceDetalle_Form" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     Código <asp:TextBox ID="txt_Codigo" runat="server" ReadOnly="true" />
     Tipo <anthem:DropDownList ID="ddl_TipoDoc" runat="server" />

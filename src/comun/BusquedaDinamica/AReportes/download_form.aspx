@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="download_form.aspx.cs" Inherits="Reportes_download_form" %>
+<%@ Page Language="C#" CodeFile="download_form.aspx.cs" Inherits="Reportes_download_form" %>

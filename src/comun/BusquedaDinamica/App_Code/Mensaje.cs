@@ -1,4 +1,3 @@
-using System.Web;
 using System.Web.UI;
 
 namespace ControlesWeb
@@ -7,7 +6,7 @@ namespace ControlesWeb
     {
         public static void MessageBox(string mensaje, Page page)
         {
-            page.ClientScript.RegisterStartupScript(typeof(Mensaje), "_msg_", "alert('" + HttpUtility.JavaScriptStringEncode(mensaje) + "');", true);
+            page.ClientScript.RegisterStartupScript(typeof(Mensaje), "_msg_", "alert('" + mensaje + "');", true);
         }
     }
 }

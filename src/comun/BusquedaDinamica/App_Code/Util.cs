@@ -8,7 +8,6 @@ using Caltavan.Comun.BL;
 
 public class Util
 {
-    // Vuelve al inicio de sesion si el usuario de la sesion no tiene acceso a la pagina
     public static void ValidarUsuarioAcceso(string pagina)
     {
         Usuarios usuario = HttpContext.Current.Session["User"] as Usuarios;
@@ -21,16 +20,13 @@ public class Util
         ddl.Items.Insert(0, new ListItem("Seleccione", String.Empty));
     }
 
-    // La tabla como texto separado por tabuladores que abre Excel
     public static string SerializeDT(DataTable dt)
     {
         StringBuilder sb = new StringBuilder();
-        string[] columnas = new string[dt.Columns.Count];
-        for (int i = 0; i < columnas.Length; i++)
-            columnas[i] = dt.Columns[i].ColumnName;
-        sb.AppendLine(String.Join("\t", columnas));
+        foreach (DataColumn dc in dt.Columns)
+            sb.Append(dc.Ordinal == 0 ? "" : "\t").Append(dc.ColumnName);
         foreach (DataRow dr in dt.Rows)
-            sb.AppendLine(String.Join("\t", dr.ItemArray));
-        return sb.ToString();
+            sb.AppendLine().Append(String.Join("\t", dr.ItemArray));
+        return sb.AppendLine().ToString();
     }
 }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" AutoEventWireup="true" CodeFile="Archivos_Form.aspx.cs" Inherits="Catalogacion_Archivos_Form" %>
+<%@ Page Language="C#" MasterPageFile="~/MasterPages/Logon.master" CodeFile="Archivos_Form.aspx.cs" Inherits="Catalogacion_Archivos_Form" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     Archivos <asp:ListBox ID="lbx_Archivos" runat="server" /><br />
     <asp:Button ID="btn_Descargar" runat="server" Text="Descargar" OnClick="btn_Descargar_Click" />
