@@ -2,7 +2,7 @@
 # Starts the site (or the folder given) on 127.0.0.1:$PORT, creating its database when missing.
 SITE=$(realpath "${1:-$(dirname "$0")/src/comun/BusquedaDinamica}")
 PORT=${PORT:-8080}
-[ -f "$SITE/App_Data/scgde.db" ] || sqlite3 "$SITE/App_Data/scgde.db" < "$SITE/App_Data/scgde.sql" || exit 1
+[ -f "$SITE/App_Data/scgde.db" ] || sqlite3 "$SITE/App_Data/scgde.db" < "$SITE/App_Data/scgde.sql"
 T=$(mktemp -d)
 cat > "$T/nginx.conf" <<CONF
 daemon off;

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
 
-// El sitio con start.sh, en una copia con base nueva y filas de prueba
+// El sitio con start.sh en una copia, con filas de prueba
 public class Sitio : IDisposable
 {
     Process proceso;
@@ -17,12 +17,12 @@ public class Sitio : IDisposable
 INSERT INTO Areas VALUES (1, 'A1', 1), (2, 'A2', 2);
 INSERT INTO TipoDocumento VALUES (1, 'T1'), (2, 'T2');
 INSERT INTO Temas VALUES (1, 'Te1'), (2, 'Te2');
-INSERT INTO Usuarios VALUES (2, 'ana', 'clave'), (3, 'luis', 'clave');
-INSERT INTO Accesos VALUES (2, 'Busqueda_Form.aspx'), (2, 'Favoritos_Form.aspx'), (3, 'Favoritos_Form.aspx');
+INSERT INTO Usuarios VALUES (3, 'luis', 'admin');
+INSERT INTO Accesos VALUES (3, 'Favoritos_Form.aspx');
 WITH RECURSIVE n(i) AS (SELECT 1 UNION SELECT i + 1 FROM n WHERE i < 12)
 INSERT INTO Indices SELECT i, 1 + i % 2, 1 + i % 2, 1 + (i > 6), 'N' || i, 'E' || i, 'D', 'P', 'Titulo ' || i, date('2024-01-01', (i - 1) || ' days') FROM n;
 INSERT INTO Archivos VALUES (1, 5, 'a.txt', X'00'), (2, 5, 'b.pdf', X'25FF00');
-INSERT INTO Favoritos VALUES (1, 3, 3, '2024-01-01', 1);"]).WaitForExit();
+INSERT INTO Favoritos SELECT IdDocumento, IdDocumento, 3, '', 1 FROM Indices;"]).WaitForExit();
     }
 
     public void Dispose() => proceso.Kill(true);
@@ -38,7 +38,7 @@ public class Navegador
 
     public string Ir(string ruta, HttpContent datos = null)
     {
-        try { Respuesta = http.Send(new HttpRequestMessage(datos == null ? HttpMethod.Get : HttpMethod.Post, ruta) { Content = datos }); }
+        try { Respuesta = http.Send(new(datos == null ? HttpMethod.Get : HttpMethod.Post, ruta) { Content = datos }); }
         catch (HttpRequestException) { return null; }
         return Html = Respuesta.Content.ReadAsStringAsync().Result;
     }
@@ -55,7 +55,7 @@ public class Navegador
 
     public string Comando(string control, string argumento) => Post("__EVENTTARGET", "ctl00$ContentPlaceHolder1$" + control, "__EVENTARGUMENT", argumento);
 
-    public static Navegador Ingresar(string usuario, string clave = "clave")
+    public static Navegador Ingresar(string usuario, string clave = "admin")
     {
         var n = new Navegador();
         n.Ir("Login.aspx");

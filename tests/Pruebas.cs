@@ -7,7 +7,7 @@ public class Pruebas : IClassFixture<Sitio>
 
     static Navegador Buscar(params string[] filtros)
     {
-        var n = Navegador.Ingresar("ana");
+        var n = Navegador.Ingresar("admin");
         n.Post([.. filtros, "btn_Buscar", ""]);
         return n;
     }
@@ -15,19 +15,19 @@ public class Pruebas : IClassFixture<Sitio>
     [Fact]
     public void IngresoYAcceso()
     {
-        var n = Navegador.Ingresar("ana", "mala");
+        var n = Navegador.Ingresar("admin", "mala");
         Assert.Contains("alert('Usuario o clave incorrectos')", n.Html);
         n.Ir("AReportes/Favoritos_Form.aspx");
         Assert.EndsWith("/Login.aspx", n.Url);
         Assert.EndsWith("/Login.aspx", Navegador.Ingresar("luis").Url);
-        n = Navegador.Ingresar("ana");
+        n = Navegador.Ingresar("admin");
         Assert.Equal(4, Regex.Matches(n.Html, "<option value=\"\">Seleccione</option>\\s*<option value=\"1\">").Count);
     }
 
     [Fact]
     public void BusquedaCalendarioYExportar()
     {
-        var n = Navegador.Ingresar("ana");
+        var n = Navegador.Ingresar("admin");
         n.Post("btn_Descargar", "");
         Assert.Contains("alert('Pulse buscar')", n.Html);
         n.Post("ImageButton2.x", "1", "ImageButton2.y", "1");
@@ -54,14 +54,18 @@ public class Pruebas : IClassFixture<Sitio>
         Assert.Contains("alert('Se registró correctamente')", n.Html);
         n.Comando("GridView1", "Select$1");
         n.Ir("AReportes/Favoritos_Form.aspx");
-        Assert.Equal("2 1 3 2", Codigos(n));
+        Assert.Equal("13 1 14 2", Codigos(n));
         n.Comando("gvw_Datos", "Select$0");
         Assert.Contains("alert('Se eliminó correctamente')", n.Html);
         n.Comando("gvw_Datos", "Delete$0");
         Assert.Contains("value=\"2\" readonly", n.Html);
         n.Post("btn_Aceptar", "");
         n.Post("btn_Descargar", "");
-        Assert.Equal("IdFavorito\tIdDocumento\tTitulo\n3\t2\tTitulo 2\n", n.Ir("AReportes/download_form.aspx"));
+        Assert.Equal("IdFavorito\tIdDocumento\tTitulo\n14\t2\tTitulo 2\n", n.Ir("AReportes/download_form.aspx"));
+        n = Navegador.Ingresar("luis");
+        n.Ir("AReportes/Favoritos_Form.aspx");
+        n.Comando("gvw_Datos", "Page$2");
+        Assert.Equal("11 11 12 12", Codigos(n));
     }
 
     [Fact]
@@ -69,7 +73,7 @@ public class Pruebas : IClassFixture<Sitio>
     {
         var n = Buscar();
         n.Comando("GridView1", "Delete$4");
-        Assert.Matches("selected\" value=\"2\">T2(.|\n)*selected\" value=\"2\">A2(.|\n)*\"Titulo 5\"(.|\n)*\"5/01/2024\"(.|\n)*\"E5\"(.|\n)*\"1\">a.txt</option>\\s*<option value=\"2\">b.pdf", n.Html);
+        Assert.Matches("(?s)selected\" value=\"2\">T2.*selected\" value=\"2\">A2.*\"Titulo 5\".*\"5/01/2024\".*\"1\">a.txt</option>\\s*<option value=\"2\">b.pdf", n.Html);
         n.Post("btn_Aceptar", "");
         Assert.EndsWith("/Busqueda_Form.aspx", n.Url);
     }

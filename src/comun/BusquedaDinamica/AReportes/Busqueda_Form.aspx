@@ -5,16 +5,16 @@
     <asp:Calendar ID="cal_FecIni" runat="server" Visible="false" OnSelectionChanged="Calendar1_SelectionChanged" />
     Hasta <anthem:TextBox ID="txt_FecFin" runat="server" />
     <asp:ImageButton ID="ImageButton4" runat="server" AlternateText="Calendario" OnClick="ImageButton4_Click" />
-    <asp:Calendar ID="cal_FecFin" runat="server" Visible="false" OnSelectionChanged="Calendar2_SelectionChanged" /><br />
+    <asp:Calendar ID="cal_FecFin" runat="server" Visible="false" OnSelectionChanged="Calendar2_SelectionChanged" />
     Tipo <asp:DropDownList ID="ddl_TipoDocumento" runat="server" />
     Área <asp:DropDownList ID="ddl_Area" runat="server" />
     Gerencia <asp:DropDownList ID="ddlGerencia" runat="server" />
-    Tema <asp:DropDownList ID="ddl_tema" runat="server" /><br />
+    Tema <asp:DropDownList ID="ddl_tema" runat="server" />
     Número <asp:TextBox ID="txt_Numero" runat="server" />
     Emisor <asp:TextBox ID="txt_emisor" runat="server" />
     Destinatario <asp:TextBox ID="txt_destinatario" runat="server" />
     Palabras clave <asp:TextBox ID="txt_palabras" runat="server" />
-    Título <asp:TextBox ID="txt_titulo" runat="server" /><br />
+    Título <asp:TextBox ID="txt_titulo" runat="server" />
     <asp:Button ID="btn_Buscar" runat="server" Text="Buscar" OnClick="btn_Buscar_Click" />
     <asp:Button ID="btn_Descargar" runat="server" Text="Exportar" OnClick="btn_Descargar_Click" />
     <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" AllowPaging="true"

@@ -17,7 +17,7 @@ public class Util
 
     public static void AgregarSeleccione(DropDownList ddl)
     {
-        ddl.Items.Insert(0, new ListItem("Seleccione", String.Empty));
+        ddl.Items.Insert(0, new ListItem("Seleccione", ""));
     }
 
     public static string SerializeDT(DataTable dt)
