@@ -28,7 +28,6 @@ INSERT INTO Favoritos SELECT IdDocumento, IdDocumento, 3, '', 1 FROM Indices;"])
     public void Dispose() => proceso.Kill(true);
 }
 
-// Pide paginas y envia formularios como un navegador
 public class Navegador
 {
     HttpClient http = new() { BaseAddress = new("http://127.0.0.1:18380/") };
