@@ -11,7 +11,7 @@ public class Sitio : IDisposable
     {
         string raiz = Path.GetFullPath("../../../..", AppContext.BaseDirectory), copia = Directory.CreateTempSubdirectory().FullName;
         proceso = Process.Start(new ProcessStartInfo("bash", ["-c", $"cp -r {raiz}/src/comun/BusquedaDinamica/. {copia}; rm -f {copia}/App_Data/scgde.db; exec {raiz}/start.sh {copia}"]) { Environment = { ["PORT"] = "18380" } });
-        while (new Navegador().Ir("Login.aspx") == null)
+        for (int i = 0; i < 60 && new Navegador().Ir("Login.aspx") == null; i++)
             Thread.Sleep(1000);
         Process.Start("sqlite3", [copia + "/App_Data/scgde.db", @"INSERT INTO Gerencia VALUES (1, 'G1'), (2, 'G2');
 INSERT INTO Areas VALUES (1, 'A1', 1), (2, 'A2', 2);
