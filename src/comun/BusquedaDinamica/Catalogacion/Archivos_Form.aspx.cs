@@ -15,6 +15,7 @@ public partial class Catalogacion_Archivos_Form : Page
             lbx_Archivos.DataBind();
         }
     }
+
     protected void btn_Descargar_Click(object sender, EventArgs e)
     {
         DataRow archivo = new ArchivosBL().TraerArchivo(Convert.ToInt32(lbx_Archivos.SelectedValue)).Rows[0];
