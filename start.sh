@@ -1,5 +1,5 @@
 #!/bin/bash
-# Starts the site (or the folder given) on 127.0.0.1:$PORT, creating its database when missing.
+# Starts the site (or the folder given) on 127.0.0.1:$PORT.
 SITE=$(realpath "${1:-$(dirname "$0")/src/comun/BusquedaDinamica}")
 PORT=${PORT:-8080}
 [ -f "$SITE/App_Data/scgde.db" ] || sqlite3 "$SITE/App_Data/scgde.db" < "$SITE/App_Data/scgde.sql"

@@ -22,7 +22,7 @@ INSERT INTO Accesos VALUES (3, 'Favoritos_Form.aspx');
 WITH RECURSIVE n(i) AS (SELECT 1 UNION SELECT i + 1 FROM n WHERE i < 12)
 INSERT INTO Indices SELECT i, 1 + i % 2, 1 + i % 2, 1 + (i > 6), 'N' || i, 'E' || i, 'D', 'P', 'Titulo ' || i, date('2024-01-01', (i - 1) || ' days') FROM n;
 INSERT INTO Archivos VALUES (1, 5, 'a.txt', X'00'), (2, 5, 'b.pdf', X'25FF00');
-INSERT INTO Favoritos SELECT IdDocumento, IdDocumento, 3, '', 1 FROM Indices;"]).WaitForExit();
+INSERT INTO Favoritos SELECT IdDocumento, IdDocumento, 3, '', 1 FROM Indices LIMIT 11;"]).WaitForExit();
     }
 
     public void Dispose() => proceso.Kill(true);

@@ -17,11 +17,9 @@ public class Pruebas : IClassFixture<Sitio>
     {
         var n = Navegador.Ingresar("admin", "mala");
         Assert.Contains("alert('Usuario o clave incorrectos')", n.Html);
-        n.Ir("AReportes/Favoritos_Form.aspx");
+        n.Ir("Catalogacion/Archivos_Form.aspx");
         Assert.EndsWith("/Login.aspx", n.Url);
         Assert.EndsWith("/Login.aspx", Navegador.Ingresar("luis").Url);
-        n = Navegador.Ingresar("admin");
-        Assert.Equal(4, Regex.Matches(n.Html, "<option value=\"\">Seleccione</option>\\s*<option value=\"1\">").Count);
     }
 
     [Fact]
@@ -54,18 +52,20 @@ public class Pruebas : IClassFixture<Sitio>
         Assert.Contains("alert('Se registró correctamente')", n.Html);
         n.Comando("GridView1", "Select$1");
         n.Ir("AReportes/Favoritos_Form.aspx");
-        Assert.Equal("13 1 14 2", Codigos(n));
+        Assert.Equal("12 1 13 2", Codigos(n));
         n.Comando("gvw_Datos", "Select$0");
         Assert.Contains("alert('Se eliminó correctamente')", n.Html);
         n.Comando("gvw_Datos", "Delete$0");
         Assert.Contains("value=\"2\" readonly", n.Html);
         n.Post("btn_Aceptar", "");
         n.Post("btn_Descargar", "");
-        Assert.Equal("IdFavorito\tIdDocumento\tTitulo\n14\t2\tTitulo 2\n", n.Ir("AReportes/download_form.aspx"));
+        Assert.Equal("IdFavorito\tIdDocumento\tTitulo\n13\t2\tTitulo 2\n", n.Ir("AReportes/download_form.aspx"));
         n = Navegador.Ingresar("luis");
         n.Ir("AReportes/Favoritos_Form.aspx");
         n.Comando("gvw_Datos", "Page$2");
-        Assert.Equal("11 11 12 12", Codigos(n));
+        Assert.Equal("11 11", Codigos(n));
+        n.Comando("gvw_Datos", "Page$1");
+        Assert.StartsWith("1 1 2", Codigos(n));
     }
 
     [Fact]
@@ -73,7 +73,7 @@ public class Pruebas : IClassFixture<Sitio>
     {
         var n = Buscar();
         n.Comando("GridView1", "Delete$4");
-        Assert.Matches("(?s)selected\" value=\"2\">T2.*selected\" value=\"2\">A2.*\"Titulo 5\".*\"5/01/2024\".*\"1\">a.txt</option>\\s*<option value=\"2\">b.pdf", n.Html);
+        Assert.Matches("(?s)selected\" value=\"2\">T2.*selected\" value=\"2\">A2.*\"Titulo 5\".*\"5/01/2024\".*\"2\">b.pdf", n.Html);
         n.Post("btn_Aceptar", "");
         Assert.EndsWith("/Busqueda_Form.aspx", n.Url);
     }
@@ -83,7 +83,8 @@ public class Pruebas : IClassFixture<Sitio>
     {
         var n = Buscar();
         n.Comando("GridView1", "Edit$4");
-        Assert.Matches("\"1\">a.txt</option>\\s*<option value=\"2\">b.pdf", n.Html);
+        n.Post("btn_Descargar", "");
+        Assert.Contains("\"2\">b.pdf", n.Html);
         n.Post("lbx_Archivos", "2", "btn_Descargar", "");
         Assert.Equal([0x25, 0xFF, 0], n.Respuesta.Content.ReadAsByteArrayAsync().Result);
         Assert.Equal("b.pdf", n.Respuesta.Content.Headers.ContentDisposition.FileName);

@@ -5,7 +5,6 @@ using System.Data.Common;
 
 namespace Caltavan.Comun
 {
-    // Consultas a la base "scgde" de web.config
     public static class Datos
     {
         static ConnectionStringSettings cadena = ConfigurationManager.ConnectionStrings["scgde"];

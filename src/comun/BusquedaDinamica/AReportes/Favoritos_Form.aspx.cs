@@ -75,6 +75,8 @@ public partial class Reportes_Favoritos_Form : System.Web.UI.Page
     }
     protected void GridView1_RowCommand(object sender, GridViewCommandEventArgs e)
     {
+        if (e.CommandName == "Page")
+            return;
         String idFavorito = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[1].Text;
         String IdIndice = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[0].Text;
         switch (e.CommandName)

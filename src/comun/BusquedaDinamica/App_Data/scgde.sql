@@ -10,4 +10,4 @@ CREATE TABLE Indices (IdDocumento INTEGER PRIMARY KEY, IdTipo INTEGER, IdArea IN
 CREATE TABLE Favoritos (IdFavorito INTEGER PRIMARY KEY, IdDocumento INTEGER, IdUsuario INTEGER, Fecha TEXT, Estado INTEGER);
 CREATE TABLE Archivos (Id INTEGER PRIMARY KEY, IdDocumento INTEGER, NombreArchivo TEXT, Contenido BLOB);
 INSERT INTO Usuarios VALUES (1, 'admin', 'admin');
-INSERT INTO Accesos VALUES (1, 'Busqueda_Form.aspx'), (1, 'Favoritos_Form.aspx');
+INSERT INTO Accesos VALUES (1, 'Busqueda_Form.aspx'), (1, 'Favoritos_Form.aspx'), (1, 'Archivos_Form.aspx');

@@ -7,6 +7,7 @@ public partial class Catalogacion_Archivos_Form : Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        Util.ValidarUsuarioAcceso("Archivos_Form.aspx");
         if (!IsPostBack)
         {
             lbx_Archivos.DataTextField = "NombreArchivo";
@@ -18,6 +19,8 @@ public partial class Catalogacion_Archivos_Form : Page
 
     protected void btn_Descargar_Click(object sender, EventArgs e)
     {
+        if (lbx_Archivos.SelectedIndex < 0)
+            return;
         DataRow archivo = new ArchivosBL().TraerArchivo(Convert.ToInt32(lbx_Archivos.SelectedValue)).Rows[0];
         Response.ContentType = "application/octet-stream";
         Response.AddHeader("Content-Disposition", "attachment; filename=\"" + archivo["NombreArchivo"] + "\"");
