@@ -77,25 +77,25 @@ public partial class Reportes_Favoritos_Form : System.Web.UI.Page
     {
         if (e.CommandName == "Page")
             return;
-        String idFavorito = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[1].Text;
-        String IdIndice = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[0].Text;
+        String idIndice = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[1].Text;
+        String idFavorito = gvw_Datos.Rows[Convert.ToInt32(e.CommandArgument)].Cells[0].Text;
         switch (e.CommandName)
         {
             //eliminar
             case "Select":
-                new FavoritosBL().EliminarFavoritos(Convert.ToInt32(IdIndice));
+                new FavoritosBL().EliminarFavoritos(Convert.ToInt32(idFavorito));
                 CargarData();
                 Mensaje.MessageBox(Constantes.TraerMensajeEliminacion(), this);
                 break;
 
             //ver
             case "Delete":
-                Response.Redirect(String.Format("IndiceDetalle_Form.aspx?pagina=fav&IdIndice={0}", idFavorito));
+                Response.Redirect(String.Format("IndiceDetalle_Form.aspx?pagina=fav&IdIndice={0}", idIndice));
                 break;
 
             //tomar archivo
             case "Edit":
-                Response.Redirect(String.Format("../Catalogacion/Archivos_Form.aspx?pagina=fav&from=descargar&idDoc={0}", idFavorito));
+                Response.Redirect(String.Format("../Catalogacion/Archivos_Form.aspx?pagina=fav&from=descargar&idDoc={0}", idIndice));
                 break;
 
         }
