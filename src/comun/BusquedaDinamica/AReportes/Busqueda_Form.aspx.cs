@@ -39,11 +39,11 @@ public partial class Reportes_Busqueda_Form : System.Web.UI.Page
         String fecIni = (txt_FecIni.Text.Equals(string.Empty) ? "01/01/1990" : txt_FecIni.Text);
         String fecFin = (txt_FecFin.Text.Equals(string.Empty) ? DateTime.Now.AddYears(1).ToShortDateString() : txt_FecFin.Text);
 
-        indice.IdTipo = Convert.ToInt32(ddl_TipoDocumento.SelectedValue.ToString().Equals(string.Empty) ? "0" : ddl_TipoDocumento.SelectedValue);
-        indice.IdArea = Convert.ToInt32(ddl_Area.SelectedValue.ToString().Equals(string.Empty) ? "0" : ddl_Area.SelectedValue);
-        int gerencia = Convert.ToInt32(ddlGerencia.SelectedValue.ToString().Equals(string.Empty) ? "0" : ddlGerencia.SelectedValue);
+        indice.IdTipo = Convert.ToInt32(ddl_TipoDocumento.SelectedValue.Equals(string.Empty) ? "0" : ddl_TipoDocumento.SelectedValue);
+        indice.IdArea = Convert.ToInt32(ddl_Area.SelectedValue.Equals(string.Empty) ? "0" : ddl_Area.SelectedValue);
+        int gerencia = Convert.ToInt32(ddlGerencia.SelectedValue.Equals(string.Empty) ? "0" : ddlGerencia.SelectedValue);
         int tema = 0;
-        tema = Convert.ToInt32(ddl_tema.SelectedValue.ToString().Equals(string.Empty) ? "0" : ddl_tema.SelectedValue);
+        tema = Convert.ToInt32(ddl_tema.SelectedValue.Equals(string.Empty) ? "0" : ddl_tema.SelectedValue);
 
         indice.Numero = txt_Numero.Text;
         indice.Emisor = txt_emisor.Text;
@@ -185,7 +185,7 @@ public partial class Reportes_Busqueda_Form : System.Web.UI.Page
             return;
         }
 
-        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_msg_", String.Format("window.open('download_form.aspx');"), true); 
+        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_msg_", "window.open('download_form.aspx');", true); 
     }
     
   

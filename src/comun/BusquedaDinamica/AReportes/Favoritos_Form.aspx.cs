@@ -122,6 +122,6 @@ public partial class Reportes_Favoritos_Form : System.Web.UI.Page
             return;
         }
 
-        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_msg_", String.Format("window.open('download_form.aspx');"), true); 
+        Anthem.Manager.RegisterClientScriptBlock(this.GetType(), "_msg_", "window.open('download_form.aspx');", true); 
     }
 }

@@ -46,8 +46,8 @@ public partial class Reportes_IndiceDetalle_Form : System.Web.UI.Page
         Indices indice = new Indices();
         indice = new IndicesBL().TraerIndices(idIndice);
         txt_Codigo.Text = indice.IdDocumento.ToString();
-        SeleccionarCombo(ddl_TipoDoc, Convert.ToInt32(indice.IdTipo));
-        SeleccionarCombo(ddl_Area, Convert.ToInt32(indice.IdArea));
+        SeleccionarCombo(ddl_TipoDoc, indice.IdTipo);
+        SeleccionarCombo(ddl_Area, indice.IdArea);
         txt_Titulo.Text = indice.Titulo;
         txt_Fecha.Text = indice.Fecha.ToShortDateString();
         txt_PalabrasClave.Text = indice.PalabrasClave;
