@@ -42,8 +42,7 @@ public partial class Reportes_Busqueda_Form : System.Web.UI.Page
         indice.IdTipo = Convert.ToInt32(ddl_TipoDocumento.SelectedValue.Equals(string.Empty) ? "0" : ddl_TipoDocumento.SelectedValue);
         indice.IdArea = Convert.ToInt32(ddl_Area.SelectedValue.Equals(string.Empty) ? "0" : ddl_Area.SelectedValue);
         int gerencia = Convert.ToInt32(ddlGerencia.SelectedValue.Equals(string.Empty) ? "0" : ddlGerencia.SelectedValue);
-        int tema = 0;
-        tema = Convert.ToInt32(ddl_tema.SelectedValue.Equals(string.Empty) ? "0" : ddl_tema.SelectedValue);
+        int tema = Convert.ToInt32(ddl_tema.SelectedValue.Equals(string.Empty) ? "0" : ddl_tema.SelectedValue);
 
         indice.Numero = txt_Numero.Text;
         indice.Emisor = txt_emisor.Text;
@@ -165,11 +164,11 @@ public partial class Reportes_Busqueda_Form : System.Web.UI.Page
     }
     protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        string index = e.RowIndex.ToString();
+
     }
     protected void GridView1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
     {
-        string nada = e.ToString();
+
     }
 
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
@@ -191,6 +190,6 @@ public partial class Reportes_Busqueda_Form : System.Web.UI.Page
   
     protected void GridView1_RowEditing(object sender, GridViewEditEventArgs e)
     {
-        string index = e.NewEditIndex.ToString();
+
     }
 }

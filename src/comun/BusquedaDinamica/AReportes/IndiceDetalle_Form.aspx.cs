@@ -43,8 +43,7 @@ public partial class Reportes_IndiceDetalle_Form : System.Web.UI.Page
 
     private void CargarData() {
         Int32 idIndice = Convert.ToInt32(this.Page.Request["IdIndice"]);
-        Indices indice = new Indices();
-        indice = new IndicesBL().TraerIndices(idIndice);
+        Indices indice = new IndicesBL().TraerIndices(idIndice);
         txt_Codigo.Text = indice.IdDocumento.ToString();
         SeleccionarCombo(ddl_TipoDoc, indice.IdTipo);
         SeleccionarCombo(ddl_Area, indice.IdArea);
